@@ -58,9 +58,7 @@ namespace MELDADEX.APP.Forms.Common
                 if (excludedTools != null && excludedTools.Contains(itm.Key))
                     continue;
 
-                // Central mode always disables; otherwise each tool keeps its current state, so
-                // this never re-enables a disabled tool.
-                itm.SharedProps.Enabled = !CentralMode && itm.SharedProps.Enabled;
+                itm.SharedProps.Enabled = !CentralMode;
             }
         }
         public static void SetToolItemVisibility(this RibbonGroup grp, bool visible)
