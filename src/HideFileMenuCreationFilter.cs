@@ -83,6 +83,13 @@ namespace MELDADEX.APP.Forms.Common
             Fmt.LineAlignment = StringAlignment.Center;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Fmt.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
