@@ -22,7 +22,7 @@ namespace MELDADEX.APP.Forms.Common
                 UIElement appMenuButton = null;
                 int space = 3;
 
-                foreach (UIElement e in (UIElementsCollection)parent.ChildElements)
+                foreach (UIElement e in parent.ChildElements)
                 {
                     if (e is ScenicApplicationMenuButtonUIElement)
                         appMenuButton = e;
